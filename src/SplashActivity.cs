@@ -46,6 +46,7 @@ namespace FixativeFront
         {
             Log.Debug(TAG, "Performing some startup work that takes a bit of time.");
             await Task.Delay(1000); // Simulate a bit of startup work.
+            Log.Debug(TAG, "Service status: " + CheckSQLConnection(Constants.RestUrl + "CheckSQLConnection"));
             Log.Debug(TAG, "Startup work is finished - starting MainActivity.");
             StartActivity(new Intent(Application.Context, typeof(MainActivity)));
         }
