@@ -37,5 +37,27 @@ namespace FixativeFront.Tests
             Launcher.Input("back");
             Assert.Equal("(app closed)\n", Launcher.Screen);
         }
+
+        [Fact]
+        public void BrowsesFromACriterionToAProductSheetAndBackOut()
+        {
+            Shown("Surface");
+            Launcher.Input("3");
+            Assert.Equal("--- Fixatives\n", Launcher.Screen);
+            Launcher.Input("back");
+            Launcher.Input("1");
+            Assert.Equal("--- Fixatives\n1. Paper\n2. Canvas\n", Launcher.Screen);
+            Launcher.Input("1");
+            Assert.Equal("--- Fixatives\n1. Workable Spray\n2. Pastel Fixative\n", Shown("Workable"));
+            Launcher.Input("1");
+            string sheet = Shown("pH: 7");
+            Assert.Contains("vendorName: Studio Supply\n", sheet);
+            Launcher.Input("back");
+            Launcher.Input("2");
+            Assert.DoesNotContain("vendorName", Shown("pH: 8"));
+            for (int i = 0; i < 4; i++)
+                Launcher.Input("back");
+            Assert.Equal("(app closed)\n", Launcher.Screen);
+        }
     }
 }

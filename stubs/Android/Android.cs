@@ -10,7 +10,6 @@ namespace Android.Net { }
 namespace Android.OS
 {
     public class Bundle { }
-
     public class PersistableBundle { }
 }
 
@@ -22,10 +21,7 @@ namespace Android.Content
     {
         internal readonly Type ActivityType;
 
-        public Intent(Context context, Type type)
-        {
-            ActivityType = type;
-        }
+        public Intent(Context context, Type type) => ActivityType = type;
     }
 }
 
@@ -64,10 +60,7 @@ namespace Android.Widget
     {
         readonly IList<T> objects;
 
-        public ArrayAdapter(Content.Context context, int textViewResourceId, IList<T> objects)
-        {
-            this.objects = objects;
-        }
+        public ArrayAdapter(Content.Context context, int textViewResourceId, IList<T> objects) => this.objects = objects;
 
         public int Count => objects.Count;
 
@@ -88,7 +81,6 @@ namespace Android
 
 namespace Android.App
 {
-    [AttributeUsage(AttributeTargets.Class)]
     public class ActivityAttribute : Attribute
     {
         public string Label { get; set; }
@@ -118,7 +110,8 @@ namespace Android.App
 
         public void RunOnUiThread(Action action)
         {
-            lock (Launcher.UiThread) action();
+            lock (Launcher.UiThread)
+                action();
         }
 
         internal void Start()

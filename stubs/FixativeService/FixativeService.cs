@@ -54,6 +54,15 @@ public class FixativeService
             return new JObject { ["ID"] = 1, ["Type"] = "Success", ["Message"] = fixatives.Count() + " products" };
         if (path == "Criteria")
             return data["criteria"];
-        return null;
+        if (path.StartsWith("Search/"))
+            return new JArray(fixatives.Where(f => f["subCriteria"].Values<string>().Contains(path.Substring(7)))
+                .Select(f => new JObject { ["productID"] = f["productID"], ["productName"] = f["productName"], ["productUse"] = f["productUse"] }));
+        var product = fixatives.FirstOrDefault(f => (string)f["productID"] == path);
+        if (product == null)
+            return null;
+        var sheet = (JObject)product.DeepClone();
+        sheet.Remove("subCriteria");
+        sheet["vendor"] = data["vendors"].FirstOrDefault(v => (int)v["vendorID"] == (int)product["vendorID"]) ?? JValue.CreateNull();
+        return sheet;
     }
 }
