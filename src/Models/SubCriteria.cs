@@ -16,9 +16,12 @@ namespace FixativeFront.Models
             subCriteriaName = name;
         }
 
+        /// <summary>
+        /// A single option counts as one.
+        /// </summary>
         public int Count()
         {
-            return Count();
+            return 1;
         }
 
         /// <summary>
