@@ -53,7 +53,6 @@ namespace FixativeFront
 
         private int CheckSQLConnection(string url)
         {
-            APIMessage someMessage = new APIMessage();
             int status;
             using (var client = new WebClient())
             {
