@@ -80,7 +80,7 @@ namespace FixativeFront
             };
 
             // The status code returned is the message ID.
-            return (int)((dynamic)objText).ID;
+            return status.ID;
         }
 
     }
